@@ -9,7 +9,6 @@ namespace ASP
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
     using System.Web.Mvc.Html;
-    using System.Web.Optimization;
     using System.Web.Routing;
     using System.Web.Security;
     using System.Web.UI;
@@ -17,7 +16,6 @@ namespace ASP
     using BRARENEX.Web.Common;
     using BRARENEX.Web.Controllers;
     using BRARENEX.Web.Models.Shared;
-    using WebGrease;
     
     /// <summary>
     /// _Page_Views_Vm_VirtualMachineDashboard_cshtml

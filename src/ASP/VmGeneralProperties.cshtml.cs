@@ -37,14 +37,14 @@ namespace ASP {
     
     #line default
     #line hidden
-    using HC.Web.Common;
+    using BRARENEX.Web.Common;
     #line 8 "x:\BCP\EvteTro_Platform_ASP.NET_MVC_changeset_a3fab6b57071547cfb46e3126f44d0c80dee7b0e_2016-12-16_05-45-19\EvteTro_Platform\Views\Vm\VmGeneralProperties.cshtml"
-    using HC.Web.Common.Helpers;
+    using BRARENEX.Web.Common.Helpers;
     
     #line default
     #line hidden
     #line 9 "x:\BCP\EvteTro_Platform_ASP.NET_MVC_changeset_a3fab6b57071547cfb46e3126f44d0c80dee7b0e_2016-12-16_05-45-19\EvteTro_Platform\Views\Vm\VmGeneralProperties.cshtml"
-    using HC.Web.Models.Virtualization;
+    using BRARENEX.Web.Models.Virtualization;
     
     #line default
     #line hidden
@@ -54,7 +54,7 @@ namespace ASP {
     /// resource plan, CPU, RAM and disk, and, on qualifying hosts, the dynamic memory options.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class _Page_Views_Vm_VmGeneralProperties_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Virtualization.VmModel> {
+    public class _Page_Views_Vm_VmGeneralProperties_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Virtualization.VmModel> {
 #line hidden
 
         public _Page_Views_Vm_VmGeneralProperties_cshtml() {

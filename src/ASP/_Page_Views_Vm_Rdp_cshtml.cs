@@ -36,7 +36,7 @@ namespace ASP {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Vm/Rdp.cshtml")]
-    public class _Page_Views_Vm_Rdp_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.Virtualization.VmWebConsoleModel> {
+    public class _Page_Views_Vm_Rdp_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.Virtualization.VmWebConsoleModel> {
         public _Page_Views_Vm_Rdp_cshtml() {
         }
         protected global_asax ApplicationInstance {
