@@ -125,6 +125,9 @@ function ToggleState() {
     $('#DynamicSettings').toggle($('#IsDynamicMemoryEnabled').is(':checked'));
 }
 
+// The views' popovers show forms that the page holds itself: Bootstrap's sanitizer would strip them.
+$.fn.popover.Constructor.DEFAULTS.sanitize = false;
+
 // Inside .tabs-async, a tab's widget is loaded from its data-url when the tab is first shown.
 $(document).on('shown.bs.tab', '.tabs-async a[data-toggle="tab"]', function (e) {
     var widget = $($(e.target).attr('href') + ' .dashboard-widget');
