@@ -50,6 +50,7 @@ http {
 CONF
     trap 'kill $(jobs -p) 2>/dev/null' EXIT
     trap 'exit 0' INT TERM
+    node "$root/stubs/wsgate/gateway.js" "$(sed -n 's/.*key="ProxyServerUrl" value="\([^"]*\)".*/\1/p' "$root/src/Web.config")" &
     fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:$((port + 1000)) &
     nginx -c "$run/nginx.conf" &
     echo "Serving on http://127.0.0.1:$port/ : sign in at /signin/1 (host) or /signin/2 (client), then open /vm/VirtualMachineDashboard/1"

@@ -10,8 +10,8 @@ namespace ASP
         protected void Application_Start()
         {
             ViewEngines.Engines.Insert(0, new PrecompiledViewEngine());
-            RouteTable.Routes.MapRoute("SignIn", "signin/{userId}", new { controller = "SignIn", action = "Index" });
-            RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { action = "Index", id = UrlParameter.Optional });
+            RouteTable.Routes.MapRoute("SignIn", "signin/{userId}", new { controller = "SignIn", action = "Index" }, new { userId = @"\d+" });
+            RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { action = "Index", id = UrlParameter.Optional }, new { id = @"\d*" });
         }
     }
 }
