@@ -85,7 +85,7 @@ namespace BRARENEX.Web.Controllers
             var vm = DataStore.Find("virtualMachines", virtualMachineId);
             if (vm == null)
                 return HttpNotFound();
-            return Content("<div class=\"col-sm-12\"><div><img src=\"data:image/png;base64," + ToModel(vm).Thumbnail
+            return Content("<div class=\"col-sm-12\"><div><img src=\"data:image/png;base64," + Convert.ToBase64String(Hypervisor.GetThumbnail((string)vm.Attribute("guid")))
                 + "\" style=\"width:100%; height:150px\" alt=\"thumbnail not found\" class=\"img-thumbnail img-responsive\"></div></div>");
         }
 
