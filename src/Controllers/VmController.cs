@@ -21,6 +21,8 @@ namespace BRARENEX.Web.Controllers
             if (vm == null)
                 return HttpNotFound();
             var model = ToModel(vm);
+            if (model.ProviderName == "hyperv")
+                model.Thumbnail = Thumbnail(vm);
             ViewBag.ProviderName = model.ProviderName;
             ViewBag.PublicIPAddress = IpAddresses("public", id).Select(ip => (string)ip.Attribute("address")).FirstOrDefault();
             ViewBag.PrivateIPAddress = IpAddresses("private", id).Select(ip => (string)ip.Attribute("address")).FirstOrDefault();
@@ -85,7 +87,7 @@ namespace BRARENEX.Web.Controllers
             var vm = DataStore.Find("virtualMachines", virtualMachineId);
             if (vm == null)
                 return HttpNotFound();
-            return Content("<div class=\"col-sm-12\"><div><img src=\"data:image/png;base64," + Convert.ToBase64String(Hypervisor.GetThumbnail((string)vm.Attribute("guid")))
+            return Content("<div class=\"col-sm-12\"><div><img src=\"data:image/png;base64," + Thumbnail(vm)
                 + "\" style=\"width:100%; height:150px\" alt=\"thumbnail not found\" class=\"img-thumbnail img-responsive\"></div></div>");
         }
 
@@ -230,6 +232,12 @@ namespace BRARENEX.Web.Controllers
             return new JavaScriptResult { Script = "Layout.ShowMainStatusMsg(" + type + ", " + HttpUtility.JavaScriptStringEncode(Localizer.T("vm-dashboard", key), true) + ");" };
         }
 
+        /// <summary>The hypervisor's picture of the machine's screen, as a base64 PNG.</summary>
+        private static string Thumbnail(XElement vm)
+        {
+            return Convert.ToBase64String(Hypervisor.GetThumbnail((string)vm.Attribute("guid")));
+        }
+
         private static VmModel ToModel(XElement vm)
         {
             var guid = (string)vm.Attribute("guid");
@@ -255,8 +263,7 @@ namespace BRARENEX.Web.Controllers
                 HardDriveSize = (int)vm.Attribute("hardDriveSize"),
                 IsDynamicMemoryEnabled = (bool)vm.Attribute("dynamicMemory"),
                 StartUpRam = (int)vm.Attribute("startUpRam"),
-                MinimumRam = (int)vm.Attribute("minimumRam"),
-                Thumbnail = (string)vm.Attribute("provider") == "hyperv" ? Convert.ToBase64String(Hypervisor.GetThumbnail(guid)) : null
+                MinimumRam = (int)vm.Attribute("minimumRam")
             };
         }
     }
