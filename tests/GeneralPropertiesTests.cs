@@ -1,4 +1,7 @@
+using System.Net;
+using System.Net.Http;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using Xunit;
 using static AppFixture;
 
@@ -19,7 +22,7 @@ public class GeneralPropertiesTests
     public void SaveShowsTheNewValuesOnTheDashboard()
     {
         var client = app.SignIn(HostUser);
-        Assert.Equal("Layout.ShowMainStatusMsg(1, \"The virtual machine was saved.\");", Post(client, "vm/UpdateVm", string.Format(Form, 1, 3, 3, 2048)));
+        Assert.Equal("Layout.ShowMainStatusMsg(1, \"The virtual machine was saved.\");", PostForm(client, string.Format(Form, 1, 3, 3, 2048)));
         var page = Get(client, "vm/VirtualMachineDashboard/1");
         Assert.Contains("CPU cores:</strong> 3", page);
         Assert.Contains("RAM:</strong> 3072", page);
@@ -27,6 +30,16 @@ public class GeneralPropertiesTests
         Assert.Contains("VirtualMachine.OsTemplatesChange(null,  3);", page);
         Assert.Contains("checked=\"checked\" data-val=\"true\" data-val-required=\"The IsDynamicMemoryEnabled field is required.\" id=\"IsDynamicMemoryEnabled\"", page);
         Assert.Contains("id=\"StartUpRam\" name=\"StartUpRam\" style=\"width: 100px;\" type=\"text\" value=\"2048\"", page);
+    }
+
+    [Fact]
+    public void APostWithoutTheFormsAntiForgeryTokenSavesNothing()
+    {
+        var client = app.SignIn(HostUser);
+        var before = Properties(client);
+        var content = new StringContent(string.Format(Form, 1, 3, 5, 2048), System.Text.Encoding.UTF8, "application/x-www-form-urlencoded");
+        Assert.Equal(HttpStatusCode.InternalServerError, client.PostAsync("vm/UpdateVm", content).Result.StatusCode);
+        Assert.Equal(before, Properties(client));
     }
 
     [Fact]
@@ -47,17 +60,32 @@ public class GeneralPropertiesTests
     public void AnInvalidValueSavesNothing(int virtualMachineId, int plan, object cpuCores)
     {
         var client = app.SignIn(HostUser);
-        var before = Get(client, "vm/VmGeneralProperties/1");
+        var before = Properties(client);
         var form = string.Format(Form, virtualMachineId, plan, cpuCores, 4096);
-        Assert.Equal("Layout.ShowMainStatusMsg(0, \"The values are not valid; nothing was saved.\");", Post(client, "vm/UpdateVm", form));
-        Assert.Equal(before, Get(client, "vm/VmGeneralProperties/1"));
+        Assert.Equal("Layout.ShowMainStatusMsg(0, \"The values are not valid; nothing was saved.\");", PostForm(client, form));
+        Assert.Equal(before, Properties(client));
     }
 
     [Fact]
     public void AClientUserCannotChangeDynamicMemory()
     {
         var client = app.SignIn(ClientUser);
-        Post(client, "vm/UpdateVm", string.Format(Form, 1, 3, 2, 4096));
+        PostForm(client, string.Format(Form, 1, 3, 2, 4096));
         Assert.DoesNotContain("value=\"4096\"", Get(app.SignIn(HostUser), "vm/VmGeneralProperties/1"));
+    }
+
+    private const string Token = "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"";
+
+    /// <summary>Posts the form as the general-properties page does, with the anti-forgery token it renders.</summary>
+    private static string PostForm(HttpClient client, string form)
+    {
+        var token = Regex.Match(Get(client, "vm/VmGeneralProperties/1"), Token).Groups[1].Value;
+        return Post(client, "vm/UpdateVm", form + "&__RequestVerificationToken=" + WebUtility.UrlEncode(token));
+    }
+
+    /// <summary>The general-properties form of machine 1, less its token, which is new each time.</summary>
+    private static string Properties(HttpClient client)
+    {
+        return Regex.Replace(Get(client, "vm/VmGeneralProperties/1"), Token, "");
     }
 }

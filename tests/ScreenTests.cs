@@ -38,7 +38,8 @@ public class ScreenTests
     public void WebConsoleNamesHostAndGuidInTheGatewayAddress()
     {
         var page = Get(app.SignIn(HostUser), "vm/Rdp/1");
-        Assert.Contains("var wsBase = \"ws://127.0.0.1:8091/wsgate\";", page);
+        Assert.Contains("? \"wss://\" : \"ws://\") + \"127.0.0.1:8091/wsgate\";", page);
+        Assert.Contains("+ '&notls=' + '0'", page);
         Assert.Contains("encodeURIComponent('hv-host01')", page);
         Assert.Contains("encodeURIComponent('5f0c2a4e-8d3b-4c61-9a7e-2b1f6d9e4a10')", page);
     }

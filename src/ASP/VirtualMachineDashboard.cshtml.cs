@@ -1443,12 +1443,12 @@ WriteLiteral(">\r\n    .popover:not(.clockpicker-popover) {\r\n        -moz-min-
 "over(\'hide\');\r\n                    Layout.ShowMainStatusMsg(1, data.ErrorDesc)" +
 ";\r\n                }\r\n            },\r\n            error: function (data) {\r\n" +
 "                Layout.Loading(false);\r\n                Layout.ShowMainStatusMs" +
-"g(0, data.ErrorDesc);\r\n            },\r\n        });\r\n    };\r\n\r\n    function Load" +
+"g(0, data.statusText);\r\n            },\r\n        });\r\n    };\r\n\r\n    function Load" +
 "Thumbnail() {\r\n        var url = \"\";\r\n        url = \'");
 
             
             #line 331 "..\..\Views\Vm\VirtualMachineDashboard.cshtml"
-          Write(Html.Raw("/vm/GetThumbnail"));
+          Write(Html.Raw(Url.Content("~/vm/GetThumbnail")));
 
             
             #line default
@@ -1495,7 +1495,7 @@ WriteLiteral("\';\r\n        $(\"#thumbnail\").html(\"<div class=\'laoding-small
 "#quicklinskSnapshotpopover\').popover(\'hide\');\r\n                    Layout.Sho" +
 "wMainStatusMsg(1, data.ErrorDesc);\r\n                }\r\n            },\r\n        " +
 "    error: function (data) {\r\n                Layout.Loading(false);\r\n          " +
-"      Layout.ShowMainStatusMsg(0, data.ErrorDesc);\r\n            },\r\n        });\r" +
+"      Layout.ShowMainStatusMsg(0, data.statusText);\r\n            },\r\n        });\r" +
 "\n    };\r\n\r\n    function SwitchToTab(tabId) \r\n    {\r\n        $(\'#\' + tabId).cli" +
 "ck();\r\n    }\r\n\r\n</script>\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n\r\n");
 

@@ -100,7 +100,7 @@ namespace ASP {
             #line hidden
             
             #line 23 "x:\BCP\EvteTro_Platform_ASP.NET_MVC_changeset_a3fab6b57071547cfb46e3126f44d0c80dee7b0e_2016-12-16_05-45-19\EvteTro_Platform\Views\Vm\VmGeneralProperties.cshtml"
-   Html.AntiForgeryToken();
+   Write(Html.AntiForgeryToken());
 
             
             #line default

@@ -172,7 +172,7 @@ WriteLiteral(" language=\"javascript\"");
 
 WriteLiteral(" type=\"text/javascript\"");
 
-WriteLiteral(">\r\n\r\n    var wsBase = \"ws://");
+WriteLiteral(">\r\n\r\n    var wsBase = (location.protocol == \"https:\" ? \"wss://\" : \"ws://\") + \"");
 
             
             #line 64 "..\..\Views\Vm\Rdp.cshtml"
@@ -192,7 +192,9 @@ WriteLiteral("/wsgate\";\r\n    var wsHttpBase = \"http://");
             #line hidden
 WriteLiteral(@"/"";
 
-    var imagesBase = ""/Content/freerdp/images/"";
+    var imagesBase = """);
+Write(Href("~/Content/freerdp/images/"));
+WriteLiteral(@""";
 
     var RIMtablet = navigator.appVersion && (-1 != navigator.appVersion.indexOf('RIM Tablet'));
     var mhx = 100;
@@ -266,7 +268,7 @@ WriteLiteral(@"')
             + '&nomani=' + '0'
             + '&notheme=' + '0'
             + '&nonla=' + '1'
-            + '&notls=' + '1'
+            + '&notls=' + '0'
             + '&dtsize=' + $('screen').width + 'x' + $('screen').height;
 
         $('dvLoading').setStyles({ 'visibility': 'visible' });
@@ -277,8 +279,10 @@ WriteLiteral(@"')
             alert(msg);
         });
         rdp.addEvent('connected', function () {
-            document.title = ""RDP Web Connect: connected to "" +
-                window.removeEvent('resize', OnDesktopSize);
+            document.title = ""RDP Web Connect: connected to ");
+Write(Model.HyperVHostName);
+WriteLiteral(@""";
+            window.removeEvent('resize', OnDesktopSize);
             window.addEvent(""beforeunload"", rdp.Disconnect.bind(rdp));
 
         });
@@ -358,12 +362,14 @@ WriteLiteral(@"')
             dragY = evt.page.y;
             window.addEvent('mouseup', DragEnd);
             window.addEvent('touchmove', DragMove);
+            window.addEvent('mousemove', DragMove);
         }
     }
     function DragEnd(evt) {
         inDrag = false;
         var mh = $('mousehelper');
         window.removeEvent('touchmove', DragMove);
+        window.removeEvent('mousemove', DragMove);
         window.removeEvent('mouseup', DragEnd);
     }
     function DragMove(evt) {
@@ -580,7 +586,9 @@ WriteLiteral(" style=\"position:fixed; left:45%; top:45%; visibility:hidden;\"")
 
 WriteLiteral("><img");
 
-WriteLiteral(" src=\"/Content/freerdp/images/loading.gif\"");
+WriteLiteral(" src=\"");
+Write(Href("~/Content/freerdp/images/loading.gif"));
+WriteLiteral("\"");
 
 WriteLiteral("></div>\r\n    <noscript><p");
 

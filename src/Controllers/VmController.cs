@@ -57,6 +57,7 @@ namespace BRARENEX.Web.Controllers
         }
 
         [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult UpdateVm(VmModel model)
         {
             var vm = DataStore.Find("virtualMachines", model.VirtualMachineId);
