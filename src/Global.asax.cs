@@ -1,7 +1,7 @@
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
-using BRARENEX.Web;
+using BRARENEX.Web.Common;
 
 namespace ASP
 {

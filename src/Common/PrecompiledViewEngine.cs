@@ -3,7 +3,7 @@ using System.IO;
 using System.Web.Mvc;
 using System.Web.WebPages;
 
-namespace BRARENEX.Web
+namespace BRARENEX.Web.Common
 {
     /// <summary>
     /// Finds the views compiled into this assembly as ASP._Page_Views_{Controller}_{View}_cshtml and
